@@ -42,6 +42,14 @@ namespace TorlaRix
             LoginThread.Start();
         }
 
+        /// <summary>
+        /// The EWS address that Login signs in to.
+        /// </summary>
+        protected virtual string EwsUrl
+        {
+            get { return "https://outlook.office365.com/ews/exchange.asmx"; }
+        }
+
         private void Login()
         {
             bool inputValid = true;
@@ -71,7 +79,7 @@ namespace TorlaRix
 
                 NetworkCredential nc = new NetworkCredential(this.txtEmail.Text, this.txtPassword.Text);
                 // This is the blocking network call that keeps Login off the UI thread.
-                Client = EWSClient.GetEWSClient("https://outlook.office365.com/ews/exchange.asmx", nc);
+                Client = EWSClient.GetEWSClient(EwsUrl, nc);
 
                 if (Client != null)
                 {
