@@ -24,7 +24,8 @@ namespace TorlaRix
             Application.EnableVisualStyles();
             string loadType;
             TreeView tree = BuildTree(args, out loadType);
-            Application.Run(new Export(tree, loadType));
+            // Export is a dialog: its Cancel button closes it through DialogResult.
+            new Export(tree, loadType).ShowDialog();
         }
 
         /// <summary>

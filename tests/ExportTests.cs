@@ -138,6 +138,22 @@ namespace TorlaRix.Tests
         }
 
         [Fact]
+        public void StopEndsTheExport()
+        {
+            string folder = Ui.TempFolder();
+            string[] mboxes = Enumerable.Range(1, 40).Select(i => Ui.WriteMbox(folder, "mbox" + i, Enumerable.Repeat(Messages[0], 25).ToArray())).ToArray();
+            using (Form export = Ui.Start(mboxes))
+            {
+                Ui.Tree(export).Nodes[0].Checked = true;
+                Ui.Get<RadioButton>(export, "radioButtonEml").Checked = true;
+                Ui.Get<CheckBox>(export, "cbxLogs").Checked = false;
+                Ui.Get<TextBox>(export, "DestinationPath").Text = folder;
+                Assert.Equal(new[] { "Error Occured While Exporting!" }, Ui.ClickExport(export, Ui.Do("btnContinue"), Ui.Stop, Ui.Ok));
+                Assert.True(Directory.GetFiles(Path.Combine(folder, "Raldenor"), "*.eml", SearchOption.AllDirectories).Length < 1000);
+            }
+        }
+
+        [Fact]
         public void UnreadableMboxIsLoggedAndReported()
         {
             string folder = Ui.TempFolder();

@@ -127,6 +127,16 @@ namespace TorlaRix.Tests
         }
 
         [Fact]
+        public void CancelClosesTheExportWindow()
+        {
+            string loadType;
+            using (Form export = new Export(Program.BuildTree(new[] { Ui.WriteMbox(Ui.TempFolder(), "Inbox", Mail) }, out loadType), loadType))
+            {
+                Ui.Answer(() => Assert.Equal(DialogResult.Cancel, export.ShowDialog()), Ui.Do("btnCancel"));
+            }
+        }
+
+        [Fact]
         public void ActivateNowIsRefusedAndExportsNothing()
         {
             string folder = Ui.TempFolder();

@@ -69,6 +69,9 @@ namespace TorlaRix.Tests
 
         public static readonly Action<Form> Ok = Do("OK");
 
+        /// <summary>The one answer given to the progress dialog, which otherwise closes by itself.</summary>
+        public static readonly Action<Form> Stop = Do("btnStop");
+
         /// <summary>
         /// Runs action while answering the modal dialogs it opens, in order, each once it is on top.
         /// Returns the texts of the message boxes among them, and fails unless each answer was used once.
@@ -78,18 +81,27 @@ namespace TorlaRix.Tests
             List<string> messages = new List<string>();
             int next = 0;
             Form answered = null;
+            DateTime deadline = DateTime.Now.AddSeconds(60);
             Timer timer = new Timer { Interval = 50 };
+            bool late = false;
             timer.Tick += (sender, e) =>
             {
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault();
-                // The progress dialog asks nothing; it closes by itself.
-                if (top == null || top == answered || !top.Modal || !top.Visible || top is ExportProgress)
+                if (top == null || !top.Modal || !top.Visible)
+                    return;
+                if (DateTime.Now > deadline)
+                {
+                    late = true;
+                    top.Close();
+                    return;
+                }
+                // A dialog that no answer was given for is closed, and fails the count below.
+                Action<Form> answer = next < answers.Length ? answers[next] : form => form.Close();
+                if (top == answered || (top is ExportProgress && answer != Stop))
                     return;
                 answered = top;
                 if (top.GetType().Name == "MessageBoxForm")
                     messages.Add((string)top.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(top));
-                // A dialog that no answer was given for is closed, and fails the count below.
-                Action<Form> answer = next < answers.Length ? answers[next] : (form => form.Close());
                 next++;
                 top.BeginInvoke(new Action(() => answer(top)));
             };
@@ -103,6 +115,7 @@ namespace TorlaRix.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+            Assert.False(late, "A dialog was still open after a minute.");
             Assert.Equal(answers.Length, next);
             return messages;
         }
