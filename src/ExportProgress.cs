@@ -127,7 +127,7 @@ namespace TorlaRix
                         else if (Format == "office")
                             folder = MailboxFolder(job.Value);
                         else
-                            folder = Directory.CreateDirectory(Path.Combine(output, string.Join(Path.DirectorySeparatorChar.ToString(), Array.ConvertAll(job.Value, Clean)))).FullName;
+                            folder = Directory.CreateDirectory(Path.Combine(output, Path.Combine(Array.ConvertAll(job.Value, Clean)))).FullName;
 
                         using (MboxrdStorageReader reader = new MboxrdStorageReader(job.Key))
                         {
