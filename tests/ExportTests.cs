@@ -62,6 +62,17 @@ namespace TorlaRix.Tests
         }
 
         [Fact]
+        public void MboxrdFromQuotingIsUndone()
+        {
+            using (Form export = StartOnInbox(Ui.Message("Quoted", "a@example.com", "Mon, 01 Jan 2024 12:00:00 +0000", "Quoted:\n\n>From the archive.\n>>From a reply.")))
+            {
+                string inbox = Path.Combine(Export(export, "radioButtonEml"), "Inbox");
+                Assert.Equal(new[] { "Quoted.eml" }, Names(inbox));
+                Assert.Contains("\n\nFrom the archive.\n>From a reply.\n", File.ReadAllText(Path.Combine(inbox, "Quoted.eml")).Replace("\r", ""));
+            }
+        }
+
+        [Fact]
         public void PstHoldsTheFoldersAndMessages()
         {
             using (Form export = Ui.Start(StartTests.Profile()))
