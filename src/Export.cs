@@ -339,10 +339,10 @@ namespace TorlaRix
                 }
                 btnExport.Enabled = true;
             }
-            catch (Exception)
+            catch (Exception exc)
             {
-                // Any exception ends here without a message, and only the button state is
-                // restored.
+                // Any exception ends the export here: the user is told, and the button is enabled again.
+                MessageBox.Show(this, "Error Occured While Exporting!\n" + exc.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 btnExport.Enabled = true;
             }
         }

@@ -37,7 +37,9 @@ namespace TorlaRix
         private void btnSignin_Click(object sender, EventArgs e)
         {
             // Each click starts a new thread, so the blocking connection call does not freeze the
-            // window.
+            // window. A click while a sign-in is still running is ignored.
+            if (LoginThread != null && LoginThread.IsAlive)
+                return;
             LoginThread = new Thread(Login);
             LoginThread.Start();
         }
@@ -53,10 +55,14 @@ namespace TorlaRix
         private void Login()
         {
             bool inputValid = true;
+            string email = null, password = null, ewsUrl = null;
             // Login runs off the UI thread, so controls are read through Invoke. Invoke waits for
-            // the delegate, so inputValid is set before it is tested below.
+            // the delegate, so inputValid and the fields' values are set before they are used below.
             this.Invoke(new MethodInvoker(() =>
             {
+                email = this.txtEmail.Text;
+                password = this.txtPassword.Text;
+                ewsUrl = EwsUrl;
                 if (this.txtEmail.Text == null || this.txtEmail.Text == "")
                 {
                     MessageBox.Show(this, "Please enter a valid Office 365 email address", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -77,21 +83,21 @@ namespace TorlaRix
             {
                 this.Invoke(new MethodInvoker(() => { this.loadImage.Visible = true; }));
 
-                NetworkCredential nc = new NetworkCredential(this.txtEmail.Text, this.txtPassword.Text);
+                NetworkCredential nc = new NetworkCredential(email, password);
                 // This is the blocking network call that keeps Login off the UI thread.
-                Client = EWSClient.GetEWSClient(EwsUrl, nc);
+                Client = EWSClient.GetEWSClient(ewsUrl, nc);
 
                 if (Client != null)
                 {
                     Client.Timeout = 1000000;
-                    UserName = this.txtEmail.Text;
-                    DialogResult = DialogResult.OK;
+                    UserName = email;
+                    this.Invoke(new MethodInvoker(() => { DialogResult = DialogResult.OK; }));
                 }
                 else
                 {
-                    MessageBox.Show(this, "Invalid email or password!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.Invoke(new MethodInvoker(() =>
                     {
+                        MessageBox.Show(this, "Invalid email or password!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.txtEmail.Text = "";
                         this.txtPassword.Text = "";
                         this.txtEmail.Focus();
@@ -120,8 +126,16 @@ namespace TorlaRix
                     loadImage.Visible = false;
                 }));
             }
-            catch (Exception)
+            catch (Exception exc)
             {
+                // Any other failure is reported too, unless the dialog has already closed (its
+                // handle is gone once OK or a close ends it, and Invoke then throws).
+                if (IsHandleCreated)
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        MessageBox.Show(this, "Sign in failed: " + exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        loadImage.Visible = false;
+                    }));
             }
         }
 

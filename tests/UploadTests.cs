@@ -71,11 +71,16 @@ namespace TorlaRix.Tests
             using (Form export = StartOnInbox())
             {
                 string mailboxes = Prepare(export, "radioButtonOffice");
+                // A mailbox folder that is a file makes the sign-in fail with an IOException.
+                string notAFolder = Path.Combine(Ui.TempFolder(), "file");
+                File.WriteAllText(notAFolder, "");
+                bool spinnerLeft = true;
                 Assert.Equal(new[]
                 {
                     "Please Enter A Folder Name To Export OST File Data Inside That Folder!",
                     "Please enter a valid Office 365 email address",
-                    "Please enter correct password"
+                    "Please enter correct password",
+                    "Sign in failed: The file '" + notAFolder + "' already exists."
                 }, Ui.ClickExport(export,
                     Ui.Do("btnContinue"),
                     form => { Ui.Get<CheckBox>(form, "cbxPrimaryArchive").Checked = true; Ui.Do("btnExport")(form); },
@@ -85,7 +90,10 @@ namespace TorlaRix.Tests
                     Ui.Ok,
                     Ui.Do("btnSignin", "txtEmail", "user@example.com"),
                     Ui.Ok,
-                    form => form.Close()));
+                    form => { Environment.SetEnvironmentVariable("TORLARIX_MAILBOX_DIR", notAFolder); Ui.Do("btnSignin", "txtPassword", "secret")(form); },
+                    Ui.Ok,
+                    form => { spinnerLeft = Ui.Get<PictureBox>(form, "loadImage").Visible; form.Close(); }));
+                Assert.False(spinnerLeft);
                 Assert.Empty(Directory.GetFileSystemEntries(mailboxes));
             }
         }
